@@ -199,7 +199,7 @@ namespace Galeria2
 
                 // The fields filter trims the response to id and the listed snippet fields, the
                 // shape the classes below expect.
-                string uri = @"https://www.googleapis.com/youtube/v3/videos?id=" + idVideo + "&key=YOUR_API_KEY&part=snippet&fields=items(id,snippet(channelId,title,description,categoryId,thumbnails))";
+                string uri = ConfigurationManager.AppSettings["YouTubeApiVideos"] + "?id=" + idVideo + "&key=YOUR_API_KEY&part=snippet&fields=items(id,snippet(channelId,title,description,categoryId,thumbnails))";
                 using (var response = await httpClient.GetAsync(uri))
                 {
                     if (response.IsSuccessStatusCode)

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Galeria2.Global" Language="C#" %>
