@@ -4,6 +4,7 @@
 <!DOCTYPE html>
 <html>
 <head runat="server">
+    <meta charset="utf-8" />
     <title>Galeria</title>
     <style>
         .card { display: inline-block; vertical-align: top; width: 320px; margin: 8px; }
