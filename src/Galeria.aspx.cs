@@ -10,6 +10,7 @@ using System.Net.Http;
 using MySql.Data.MySqlClient;
 using System.Threading.Tasks;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 
 
@@ -43,11 +44,15 @@ namespace Galeria2
                     // blocking on Result waits on a thread-pool task and not on the thread this
                     // handler holds.
                     Item Video = System.Threading.Tasks.Task.Run(() => GetDetallevideoUrl(idVideo)).Result;
-                    string Titulo = Video.snippet.title;
-                    string _description = Video.snippet.description;
-                    // The medium thumbnail is stored and later used as the card image.
-                    string _url_Img = Video.snippet.thumbnails.medium.url;
-                    insertVideo(idVideo, url, Titulo, _description, _url_Img);
+                    // No item comes back for an id the API does not know or a failed request: nothing is stored.
+                    if (Video != null)
+                    {
+                        string Titulo = Video.snippet.title;
+                        string _description = Video.snippet.description;
+                        // The medium thumbnail is stored and later used as the card image.
+                        string _url_Img = Video.snippet.thumbnails.medium.url;
+                        insertVideo(idVideo, url, Titulo, _description, _url_Img);
+                    }
               
             }
             this.SelectVideo();
@@ -143,8 +148,8 @@ namespace Galeria2
             }
             finally
             {
-                comando.Dispose();
-                conexion.Close();
+                comando?.Dispose();
+                conexion?.Close();
             }
 
 
@@ -186,8 +191,8 @@ namespace Galeria2
             }
             finally
             {
-                comando.Dispose();
-                conexion.Close();
+                comando?.Dispose();
+                conexion?.Close();
             }
 
         }
@@ -207,13 +212,13 @@ namespace Galeria2
                         string apiResponse = await response.Content.ReadAsStringAsync();                       
                         
                         ListaPrueba = JsonConvert.DeserializeObject<RootObject>(apiResponse).Items;
-                        // One id is requested, so the first item is the video asked for.
-                        return ListaPrueba[0];
+                        // One id is requested, so the first item, if any, is the video asked for.
+                        return ListaPrueba.FirstOrDefault();
 
                     }
                     else
                     {
-                        return ListaPrueba[0];
+                        return ListaPrueba.FirstOrDefault();
                     }
                 }
             }

@@ -140,12 +140,14 @@ namespace Galeria2.Tests
             Assert.Equal("Pan", Text("lbl_Video_Title_2"));
         }
 
-        [Fact]
-        public void EmptyBoxAddsNothingAndTheGalleryStillShows()
+        [Theory]
+        [InlineData("")]
+        [InlineData("https://www.youtube.com/watch?v=zZ98yX76wV5")]
+        public void EmptyBoxOrUnknownVideoAddsNothingAndTheGalleryStillShows(string address)
         {
             Store("Qw12Er34Ty5", "Pan", "Receta");
             Open();
-            Press("btnnadir");
+            Press("btnnadir", address);
             Assert.Equal(1, Sql("SELECT COUNT(*) FROM videos"));
             Assert.Equal("Pan", Text("lbl_Video_Title_1"));
         }
