@@ -84,7 +84,6 @@ namespace Galeria2
                     descripcion = registro["descripcion"].ToString();
                     url_Img = registro["url_Img"].ToString(); 
 
-                    string url = "https://www.youtube.com/embed/" + url_video + "?controls=0";
                     // Only rows one to six fill a slot; later rows are read but match no case, so
                     // at most six videos show, in the order the stored procedure returns them.
                     switch (item)
@@ -180,7 +179,7 @@ namespace Galeria2
                 comando.Parameters["_url_Img"].Value = _url_Img;
 
                 conexion.Open();
-                int respuesta = comando.ExecuteNonQuery();
+                comando.ExecuteNonQuery();
                 conexion.Close();
 
             }
